@@ -134,14 +134,9 @@ public class AKD_GamePlayController : MonoBehaviour
     /// </summary>
     private void GenerateResult()
     {
-        int temp1 = RandomResult();
-        int temp2 = RandomResult();
-        int temp3 = RandomResult();
-
-
-        iconResult1.sprite = possibleResultSprites[temp1];
-        iconResult2.sprite = possibleResultSprites[temp2];
-        iconResult3.sprite = possibleResultSprites[temp3];
+        iconResult1.sprite = possibleResultSprites[RandomResult()];
+        iconResult2.sprite = possibleResultSprites[RandomResult()];
+        iconResult3.sprite = possibleResultSprites[RandomResult()];
     }
 
 
