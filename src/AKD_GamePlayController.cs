@@ -165,9 +165,7 @@ public class AKD_GamePlayController : MonoBehaviour
     {
         // Unity's integer Range excludes the max, so this yields 0 to 5, one per BET_TYPE value;
         // possibleResultSprites needs at least six entries or the lookup throws.
-        int index = UnityEngine.Random.Range(0, 6);
-
-        return index;
+        return UnityEngine.Random.Range(0, 6);
     }
 
 
